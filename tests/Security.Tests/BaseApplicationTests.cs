@@ -54,6 +54,10 @@ namespace Security.Tests
             vm.Password = "secret";
             Assert.Equal(string.Empty, vm["Password"]);
             Assert.Equal(string.Empty, vm.Error);
+
+            // A blank result means no error, as for string.Empty.
+            vm.PropertyValidators.Add(new PropertyValidator<LoginVm>(vm, "Email", new List<Func<LoginVm, string>> { x => null }));
+            Assert.Equal(string.Empty, vm["Email"]);
         }
 
         [Fact]

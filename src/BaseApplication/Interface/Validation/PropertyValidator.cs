@@ -67,9 +67,9 @@ namespace BaseApplication.Interface.Validation
         /// <value><c>true</c> if this instance is valid; otherwise, <c>false</c>.</value>
         public bool IsValid
         {
-            // Computed on every read. Only an exact string.Empty passes, so null or whitespace
-            // counts as a failure. All stops at the first failing func.
-            get { return _validationFuncs.All(x => x.Invoke(_item) == string.Empty); }
+            // Computed on every read. A null, empty or whitespace result passes, as
+            // GetValidationError drops it. All stops at the first failing func.
+            get { return _validationFuncs.All(x => string.IsNullOrWhiteSpace(x.Invoke(_item))); }
         }
 
         /// <summary>
