@@ -23,7 +23,7 @@ namespace DNAProtectionLibWpf
         {
             parentWnd = parent;
             InitializeComponent();
-            this.DataContext = new ActivateVm(); ;
+            this.DataContext = new ActivateVm();
         }
 
         /// <summary>
