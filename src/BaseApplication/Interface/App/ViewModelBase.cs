@@ -120,11 +120,9 @@ namespace BaseApplication.Interface.App
 
                     // At least one validator failed here, so this Aggregate has items; messages
                     // from several validators go on separate lines.
-                    var errorString = validators.Where(x => !x.IsValid)
-                                                .Select(x => x.GetValidationError())
-                                                .Aggregate((current, next) => current + Environment.NewLine + next);
-
-                    return errorString;
+                    return validators.Where(x => !x.IsValid)
+                                     .Select(x => x.GetValidationError())
+                                     .Aggregate((current, next) => current + Environment.NewLine + next);
                 }
             }
         }
